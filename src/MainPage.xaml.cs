@@ -24,6 +24,10 @@ namespace SilverlightApplication1
         {
             var destination = e.Options.Destination;
             var status = e.Options.Status;
+            if (status == DragStatus.DropComplete)
+            {
+                parent.Content = GetDesiredUserControl(e.Options.Payload as string);
+            }
         }
 
         /// <summary>
