@@ -22,9 +22,7 @@ namespace SilverlightApplication1
 
         private void OnDropInfo(object sender, DragDropEventArgs e)
         {
-            var destination = e.Options.Destination;
-            var status = e.Options.Status;
-            if (status == DragStatus.DropComplete)
+            if (e.Options.Status == DragStatus.DropComplete)
             {
                 parent.Content = GetDesiredUserControl(e.Options.Payload as string);
             }
@@ -51,7 +49,6 @@ namespace SilverlightApplication1
 
         private void OnDropQuery(object sender, DragDropQueryEventArgs e)
         {
-            var destination = e.Options.Destination;
             // Only the destination-query stage is answered, so a drop is accepted there.
             if (e.Options.Status == DragStatus.DropDestinationQuery)
             {
@@ -62,7 +59,6 @@ namespace SilverlightApplication1
 
         private void OnDragInfo(object sender, DragDropEventArgs e)
         {
-            var status = e.Options.Status;
         }
 
         private void OnDragQuery(object sender, DragDropQueryEventArgs e)
